@@ -1,0 +1,7 @@
+public enum Difficulty
+{
+	Easy,
+	Medium,
+	Hard,
+	Expert
+}

@@ -1,0 +1,5 @@
+public enum FontColor
+{
+	White,
+	Grey
+}
