@@ -21,8 +21,8 @@ public class Utils : MonoBehaviour
 		// In-place shuffle: the caller's array is altered and also returned.
 		for (int i = arr.length - 1; i > 0; --i)
 		{
-			// The integer Range excludes its max, so index i always swaps with a lower index.
-			int rnd = UnityEngine.Random.Range(0, i);
+			// The integer Range excludes its max, so i + 1 lets index i also stay in place.
+			int rnd = UnityEngine.Random.Range(0, i + 1);
 			object tmp = arr[i];
 			arr[i] = arr[rnd];
 			arr[rnd] = tmp;
@@ -37,7 +37,7 @@ public class Utils : MonoBehaviour
 		UnityEngine.Random.seed = seed;
 		for (int i = arr.Length - 1; i > 0; --i)
 		{
-			int rnd = UnityEngine.Random.Range(0, i);
+			int rnd = UnityEngine.Random.Range(0, i + 1);
 			object tmp = arr[i];
 			arr[i] = arr[rnd];
 			arr[rnd] = tmp;

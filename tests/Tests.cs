@@ -76,12 +76,12 @@ public class Tests
 	}
 
 	[Fact]
-	public void randomizeArrayMovesEveryItemInPlace()
+	public void randomizeArrayShufflesInPlace()
 	{
 		UnityScript.Lang.Array arr = new UnityScript.Lang.Array(0, 1, 2, 3, 4);
 		Assert.Same(arr, Utils.randomizeArray(arr));
-		for (int i = 0; i < 5; i++)
-			Assert.NotEqual(i, arr[i]);
+		arr.Sort();
+		Assert.Equal(new object[] { 0, 1, 2, 3, 4 }, arr.ToArray());
 	}
 
 	[Fact]
