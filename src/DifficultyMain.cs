@@ -59,10 +59,10 @@ public class DifficultyMain : MonoBehaviour
 		StartCoroutine(BlackFader.instance.fadeOut());
 		// MoveFrom starts each button at its own corner (±13, ±9) and bounces it into its placed
 		// position after half a second.
-		iTween.MoveFrom(easyButton, (Hashtable)new Hash { { "x", -13 }, { "y", 9 }, { "time", 1 }, { "delay", 0.5f }, { "easetype", "easeOutBounce" } });
-		iTween.MoveFrom(mediumButton, (Hashtable)new Hash { { "x", 13 }, { "y", 9 }, { "time", 1 }, { "delay", 0.5f }, { "easetype", "easeOutBounce" } });
-		iTween.MoveFrom(hardButton, (Hashtable)new Hash { { "x", -13 }, { "y", -9 }, { "time", 1 }, { "delay", 0.5f }, { "easetype", "easeOutBounce" } });
-		iTween.MoveFrom(expertButton, (Hashtable)new Hash { { "x", 13 }, { "y", -9 }, { "time", 1 }, { "delay", 0.5f }, { "easetype", "easeOutBounce" } });
+		iTween.MoveFrom(easyButton, new Hash { { "x", -13 }, { "y", 9 }, { "time", 1 }, { "delay", 0.5f }, { "easetype", "easeOutBounce" } });
+		iTween.MoveFrom(mediumButton, new Hash { { "x", 13 }, { "y", 9 }, { "time", 1 }, { "delay", 0.5f }, { "easetype", "easeOutBounce" } });
+		iTween.MoveFrom(hardButton, new Hash { { "x", -13 }, { "y", -9 }, { "time", 1 }, { "delay", 0.5f }, { "easetype", "easeOutBounce" } });
+		iTween.MoveFrom(expertButton, new Hash { { "x", 13 }, { "y", -9 }, { "time", 1 }, { "delay", 0.5f }, { "easetype", "easeOutBounce" } });
 		// Each button reports to this object by method name, so the handler names must match the
 		// private methods below.
 		InteractionUtils.addObject(easyButton, "onEasyButtonPressed", this.gameObject);
@@ -118,7 +118,7 @@ public class DifficultyMain : MonoBehaviour
 				btn = expertButton;
 			}
 			// Shakes and plays the sound of the chosen button before the screen fades to black.
-			iTween.ShakePosition(btn, (Hashtable)new Hash { { "time", 0.3f }, { "x", 0.2f } });
+			iTween.ShakePosition(btn, new Hash { { "time", 0.3f }, { "x", 0.2f } });
 			btn.audio.Play();
 			yield return StartCoroutine(BlackFader.instance.fadeIn());
 			// The choice is stored only after the fade finishes, just before the puzzle menu
