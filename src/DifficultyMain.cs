@@ -123,7 +123,7 @@ public class DifficultyMain : MonoBehaviour
 			yield return StartCoroutine(BlackFader.instance.fadeIn());
 			// The choice is stored only after the fade finishes, just before the puzzle menu
 			// loads.
-			Configuration.lastPlayedDifficulty(UnityBuiltins.parseInt((int)diff));
+			Configuration.lastPlayedDifficulty((int)diff);
 			Application.LoadLevel(Scenes.PUZZLE_MENU_PRELOADER);
 		}
 	}

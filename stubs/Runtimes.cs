@@ -18,12 +18,4 @@ namespace UnityScript.Lang
 
 		public int length => Count;
 	}
-
-	public static class UnityBuiltins
-	{
-		public static int parseInt(int value)
-		{
-			return value;
-		}
-	}
 }
