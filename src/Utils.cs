@@ -13,7 +13,7 @@ public class Utils : MonoBehaviour
 	public static int getTimeStamp()
 	{
 		DateTime time = new DateTime(1970, 1, 1, 8, 0, 0, DateTimeKind.Utc);
-		return ((int)(DateTime.UtcNow - time).TotalSeconds);
+		return (int)(DateTime.UtcNow - time).TotalSeconds;
 	}
 
 	public static UnityScript.Lang.Array randomizeArray(UnityScript.Lang.Array arr)
